@@ -1,0 +1,8 @@
+using UnityEngine;
+
+// END OF GAS
+public class FillTankMenu : MonoBehaviour {
+	public TimeCount timeCount; 
+	
+	
+}

@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public class materialProrityLow : MonoBehaviour {
+
+    public int RQ = 5001;
+	// Use this for initialization
+	void Start () {
+        gameObject.renderer.material.renderQueue = 5001;
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+}
