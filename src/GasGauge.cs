@@ -20,7 +20,7 @@ public class GasGauge : MonoBehaviour {
 
 		int mili_sec = (int)time_past.TotalMilliseconds;
 			 
-		transform.localRotation = Quaternion.Euler( new Vector3( 90, Mathf.Lerp( startPoint, endPoint, 1f - (float)(mili_sec/1000f) ),0f) );
+		transform.localRotation = Quaternion.Euler( new Vector3( 90, Mathf.Lerp( startPoint, endPoint, 1f - (float)(mili_sec/600000f) ),0f) );
 		
 	}
 }

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class CarMovement : MonoBehaviour {
+	public float speed;
+}

@@ -1,0 +1,5 @@
+public enum EarnListenerChangeStatus_type {
+	NITRO,
+	SHIELD,
+	HEALTH
+}

@@ -1,0 +1,3 @@
+using UnityEngine;
+
+public enum FaceBookIconBehaviourType { FACEBOOK_ICON, LOADING, HIDE, CRASH }

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class GameplayCameraManager : SingletonBehaviour<GameplayCameraManager> {
+	public bool pause;
+}

@@ -1,0 +1,4 @@
+public enum GoToStoreButtonInLevel_Type {
+	GOLD,
+	HP
+}

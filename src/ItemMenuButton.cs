@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public abstract class ItemMenuButton : MenuButton {
+
+	public GameObject buyPanel;
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class MainMenuCameraManager : MonoBehaviour {
+
+	public int current_MenuCamera_id;
+}

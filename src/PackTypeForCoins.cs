@@ -1,0 +1,1 @@
+public enum PackTypeForCoins { BOOST, GOOLD, HEALTH, BOOSTER_PACKS, SMARTEST_DEALS, SHIELD }

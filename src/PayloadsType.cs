@@ -1,0 +1,6 @@
+[System.Serializable]
+public class PayloadsType {
+
+	public string key;
+	public string value;
+}

@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public class SingletonBehaviour<T> : MonoBehaviour where T : MonoBehaviour {
+
+	static T _instance;
+
+	public static T instance {
+		get {
+			if ( _instance == null ) {
+				_instance = FindObjectOfType<T>();
+			}
+			return _instance;
+		}
+	}
+}

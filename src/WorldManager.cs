@@ -1,0 +1,3 @@
+public static class WorldManager {
+	public static System.Random rand = new System.Random();
+}

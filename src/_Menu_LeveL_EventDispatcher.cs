@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public static class _Menu_LeveL_EventDispatcher {
+
+	public static System.Action<int> UpdateHandler;
+}

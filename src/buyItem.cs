@@ -1,0 +1,4 @@
+public interface buyItem {
+
+	void buy();
+}

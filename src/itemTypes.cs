@@ -1,0 +1,1 @@
+public enum itemTypes { Health, Nitro, Ability }

@@ -1,0 +1,4 @@
+// Stand-in for the Unity engine: AudioSource.
+namespace UnityEngine;
+
+public class AudioSource : Behaviour { }

@@ -1,0 +1,4 @@
+// Stand-in for the Unity engine: MeshRenderer.
+namespace UnityEngine;
+
+public class MeshRenderer : Renderer { }

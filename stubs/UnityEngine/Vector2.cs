@@ -1,0 +1,22 @@
+// Stand-in for the Unity engine: Vector2.
+namespace UnityEngine;
+
+public struct Vector2 {
+
+	public float x, y;
+
+	public Vector2 (float x, float y) {
+		this.x = x;
+		this.y = y;
+	}
+
+	public static Vector2 up { get { return new Vector2(0f, 1f); } }
+	public static Vector2 right { get { return new Vector2(1f, 0f); } }
+
+	public static Vector2 operator + (Vector2 a, Vector2 b) { return new Vector2(a.x + b.x, a.y + b.y); }
+	public static Vector2 operator * (Vector2 a, float d) { return new Vector2(a.x * d, a.y * d); }
+
+	public static implicit operator Vector3 (Vector2 v) {
+		return new Vector3(v.x, v.y, 0f);
+	}
+}
