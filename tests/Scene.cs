@@ -7,6 +7,12 @@ public abstract class Scene {
 	protected Scene () {
 		EngineLoop.Clear();
 		PlayerPrefs.DeleteAll();
+		LevelsManager.Levels_Endless.Clear();
+		LevelsManager.Levels_Career.Clear();
+		LevelsManager.Levels_Multiplayer.Clear();
+		LevelsManager.last_level = null;
+		Swrve.sent.Clear();
+		Chartboost.asked.Clear();
 	}
 
 	public static GameObject Obj (string name, GameObject parent = null) {

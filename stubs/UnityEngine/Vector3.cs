@@ -32,8 +32,4 @@ public struct Vector3 {
 	public static Vector3 Lerp (Vector3 a, Vector3 b, float t) {
 		return a + (b - a) * Mathf.Clamp01(t);
 	}
-
-	public override string ToString () {
-		return "(" + x.ToString("F1") + ", " + y.ToString("F1") + ", " + z.ToString("F1") + ")";
-	}
 }
