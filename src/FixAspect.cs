@@ -29,7 +29,7 @@ public class FixAspect : MonoBehaviour {
 				
 				button01.transform.localPosition -= lerp * 0.1146f*Vector3.right;
 				button02.transform.localPosition += lerp * 0.1146f*Vector3.right;
-				
+				break;
 			}
 		}
 	}

@@ -36,7 +36,7 @@ public class LicensePlate : MonoBehaviour
 	{
 		foreach ( GameObject goLicensePlate in licensePlates ) 
 		{ 
-			goLicensePlate.SetActive( true  );
+			goLicensePlate.SetActive( LicensePlatesManager.currentPlate.showPlate );
 		}
 	}
 }

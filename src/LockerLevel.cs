@@ -7,7 +7,8 @@ public class LockerLevel : MonoBehaviour {
 	public GameObject lockObject;
 
 	void OnLocker(int id, bool open) {
-		lockObject.SetActive(id == this.id && !open);
+		if (id == this.id)
+			lockObject.SetActive(!open);
 	}
 
 	void Awake () {

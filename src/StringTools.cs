@@ -8,8 +8,9 @@ public static class StringTools {
 	}
 
 	public static float ParsePricePart( string price ) {
-		string number = new string(price.Where(IsNumberPart).ToArray()).Replace(',', '.');
-		return float.Parse(number, CultureInfo.InvariantCulture);
+		string number = new string(price.Where(IsNumberPart).ToArray());
+		int dot = number.LastIndexOfAny(new[] { '.', ',' });
+		return float.Parse(new string(number.Where((c, i) => char.IsDigit(c) || i == dot).ToArray()).Replace(',', '.'), CultureInfo.InvariantCulture);
 	}
 
 	public static string ParseCurrencyPart( string price ) {

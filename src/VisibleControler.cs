@@ -5,9 +5,8 @@ public class VisibleControler : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-        if(Camera.main.GetComponent<MainMenuCameraManager>().current_MenuCamera_id==CameraIndex)
-            gameObject.SetActive(true);
-        else
-            gameObject.SetActive(false);
+        bool visible = Camera.main.GetComponent<MainMenuCameraManager>().current_MenuCamera_id==CameraIndex;
+        for ( int i = 0; i < transform.childCount; i++ )
+            transform.GetChild(i).gameObject.SetActive(visible);
 	}
 }

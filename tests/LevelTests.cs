@@ -31,7 +31,7 @@ public class LevelTests : Scene {
 		c[2].OnTouch();
 		Assert.Equal(2, currentEndlessLevelId);
 		Assert.True(k[2].lockObject.activeSelf);
-		Assert.False(k[1].lockObject.activeSelf);
+		Assert.True(k[1].lockObject.activeSelf);
 		Assert.True(c[2].frame.activeSelf);
 		Assert.False(c[0].frame.activeSelf);
 		Assert.Same(Levels_Endless[2], currentLevel);

@@ -88,6 +88,7 @@ public class MenuTests : Scene {
 	public void LicencePlates () {
 		GameObject[] g = { Plate(), Plate() };
 		Frames();
+		Assert.All(g, x => Assert.False(x.activeSelf));
 		var l = ListOfLicensePlates;
 		LicensePlateEntity p = l[2];
 		l[1].acces = true;
@@ -127,7 +128,7 @@ public class MenuTests : Scene {
 		FaceBookIcon f = Make<FaceBookIcon>("FB", x => { x.FbIcon = Obj("I"); x.crash = Obj("C"); x.loading0 = b[0]; x.loading1 = b[1]; x.loading2 = b[2]; x.status = LOADING; });
 		Listener l = Make<Listener>("L", x => x.id = 4);
 		Make<Camera>("Cam", x => { x.tag = "MainCamera"; x.aspect = 1.25f; x.gameObject.AddComponent<MainMenuCameraManager>().current_MenuCamera_id = 1; });
-		GameObject o = Obj("O"), s = Obj("S"), v = Make<VisibleControler>("V").gameObject;
+		GameObject o = Obj("O"), s = Obj("S"), v = Obj("VC", Make<VisibleControler>("V").gameObject);
 		GameObject[] i = { Obj("0"), Obj("1") };
 		Make<GameModeButton>("G", x => x.icons = i);
 		GameObject e = Make<EnableAllChildrens>("E", x => Obj("C", x.gameObject).SetActive(false)).gameObject;
@@ -137,6 +138,7 @@ public class MenuTests : Scene {
 		Assert.False(s.activeSelf);
 		Make<ShowOtherMenu>("M", x => { x.OtherMenu = s; x.Parent = o; }).OnTouch();
 		FixAspect a = Make<FixAspect>("A", x => x.Gui = x.button01 = x.button02 = Obj("G"));
+		Make<Camera>("C2", x => x.aspect = 1.25f);
 		FixOrto t = Make<FixOrto>("T", x => x.gameObject.AddComponent<Camera>());
 		Pop p = Make<Pop>("P");
 		Transform c = Make<FloatingCamera>("C").transform, r = Make<FunkyRotate>("R").transform;
@@ -168,7 +170,9 @@ public class MenuTests : Scene {
 		Assert.Equal(new[] { 5002, 5001, 100 }, q.Select(x => x.renderer.material.renderQueue));
 		p.setOFF();
 		d.setOFF();
+		Camera.main.GetComponent<MainMenuCameraManager>().current_MenuCamera_id = 0;
 		Frames();
+		Assert.True(v.activeSelf && v.transform.parent.gameObject.activeSelf);
 		Assert.False(p.gameObject.activeSelf);
 		Assert.Equal(0f, d.renderer.material.GetColor("_TintColor").a, 4);
 		Frames(1, 7.65f);

@@ -39,10 +39,10 @@ public class ShopTests : Scene {
 	[Fact]
 	public void PriceOffPromotionAndPaidPurchase () {
 		var b = Button(1);
-		GoogleIAB.listedSkus.Add(new GoogleSkuInfo(B, "1,99\u00a0zł"));
+		GoogleIAB.listedSkus.Add(new GoogleSkuInfo(B, "1.001,99\u00a0zł"));
 		GoogleIAB.queryInventory(new[] { B });
 		var i = b.shopItem;
-		Assert.Equal(("1,99 zł", 1.99f, "zł", false, false), (i.priceText.text, i.price, i.currency, i.promotionPriceText.gameObject.activeSelf, i.promotionTimer.gameObject.activeSelf));
+		Assert.Equal(("1.001,99 zł", 1001.99f, "zł", false, false), (i.priceText.text, i.price, i.currency, i.promotionPriceText.gameObject.activeSelf, i.promotionTimer.gameObject.activeSelf));
 		b.gameObject.SetActive(false);
 		b.gameObject.SetActive(true);
 		Frames(2);
