@@ -8,7 +8,7 @@ public static class StringTools {
 	}
 
 	public static float ParsePricePart( string price ) {
-		string number = new string(price.Where(IsNumberPart).ToArray());
+		string number = new string(price.Where(IsNumberPart).ToArray()).TrimEnd('.', ',');
 		int dot = number.LastIndexOfAny(new[] { '.', ',' });
 		return float.Parse(new string(number.Where((c, i) => char.IsDigit(c) || i == dot).ToArray()).Replace(',', '.'), CultureInfo.InvariantCulture);
 	}
