@@ -16,11 +16,11 @@ public class GasGauge : MonoBehaviour {
 	
 	void Update () {
 
-		TimeSpan time_past = GameSettings.GetLastTimeForGas().AddSeconds(600) - System.DateTime.Now;
+		TimeSpan time_left = GameSettings.GetLastTimeForGas().AddSeconds(600) - System.DateTime.Now;
 
-		int mili_sec = (int)time_past.TotalMilliseconds;
+		int mili_sec = (int)time_left.TotalMilliseconds;
 			 
-		transform.localRotation = Quaternion.Euler( new Vector3( 90, Mathf.Lerp( startPoint, endPoint, 1f - (float)(mili_sec/600000f) ),0f) );
+		transform.localRotation = Quaternion.Euler( new Vector3( 90, Mathf.Lerp( startPoint, endPoint, 1f - mili_sec/600000f ),0f) );
 		
 	}
 }
