@@ -19,7 +19,7 @@ public class FadeItem : MonoBehaviour {
     }
     public void popDown()
     {
-        if (_scale > -0 - delay)
+        if (_scale > -delay)
         {
             _scale -= Time.deltaTime / 10.0f;
         }

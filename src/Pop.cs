@@ -23,14 +23,14 @@ public class Pop : MonoBehaviour {
     }
     public void popDown()
     {
-        if (_scale > -0-delay)
+        if (_scale > -delay)
         {
             _scale -= Time.deltaTime * speed;
 
             gameObject.transform.localScale = Vector3.one * Mathf.Clamp(_scale, minSize, 1.0f);
 
         }
-        if (_scale <= -0 - delay)
+        if (_scale <= -delay)
             gameObject.SetActive(false);
     }
 
