@@ -12,7 +12,7 @@ public class KleszczInputManager : MonoBehaviour
 	private static bool itemsLocked = false;
 	private Vector3 begSwipePosition;
 	private static float itemLockTime = 0f;
-	private static bool imteLockTimeEnabled = false;
+	private static bool itemLockTimeEnabled = false;
 	public static OnSwipe Swipe;
 	// enums ------------------------------------------------------------------------------------
 	public delegate void OnSwipe(ESwipeDirection swipeDirection);
@@ -44,13 +44,13 @@ public class KleszczInputManager : MonoBehaviour
 	public static void LockAllItemForTime(float sec = 0.75f)
 	{
 		LockAllItems();
-		imteLockTimeEnabled = true;
+		itemLockTimeEnabled = true;
 		itemLockTime = sec;
 	}
 	
-	private static void UpdataTimeLock()
+	private static void UpdateTimeLock()
 	{
-		if(imteLockTimeEnabled == false)
+		if(itemLockTimeEnabled == false)
 			return;
 		
 		itemLockTime -= Time.deltaTime;
@@ -58,7 +58,7 @@ public class KleszczInputManager : MonoBehaviour
 		if(itemLockTime <= 0)
 		{
 			itemLockTime = 0;
-			imteLockTimeEnabled = false;
+			itemLockTimeEnabled = false;
 			UnlockAllItems();
 		}
 	}								
@@ -71,7 +71,7 @@ public class KleszczInputManager : MonoBehaviour
 	// updates all input
 	void Update () 
 	{
-		UpdataTimeLock();
+		UpdateTimeLock();
 		
 		if(ItemsLocked) 
 			return;
@@ -162,13 +162,8 @@ public class KleszczInputManager : MonoBehaviour
 	
 	void UpdateSwipeEnd(Vector3 endSwipePosition)
 	{
-		float endSwipeX = endSwipePosition.x; 
-		float endSwipeY = endSwipePosition.y; 
-		float begSwipeX = begSwipePosition.x  ;	
-		float begSwipeY = begSwipePosition.y; 
-		
-		float diffX = endSwipeX - begSwipeX;
-		float diffY = endSwipeY - begSwipeY;
+		float diffX = endSwipePosition.x - begSwipePosition.x;
+		float diffY = endSwipePosition.y - begSwipePosition.y;
 		
 		if(Mathf.Abs(diffX) >= swipeTreshholdX)
 		{
@@ -202,22 +197,18 @@ public class KleszczInputManager : MonoBehaviour
 	// finds ui item from touch position
 	Touchable[] FindTouchable(Vector3 position)
 	{
-		Touchable touchable = null;
-		
 		if(Enable == false)
 			return new Touchable[0];
 		
 		Ray ray = camera.ScreenPointToRay(position);
 		int mask = 1 << 13;
 		Touchable[] touchables = null;
-		RaycastHit hit = new RaycastHit();
+		RaycastHit hit;
 		
 		if (Physics.Raycast(ray, out hit, 150, mask))
 		{
 			touchables = new Touchable[1];
-			GameObject go = hit.transform.gameObject;
-			touchable = go.GetComponent<Touchable>();
-			touchables[0] = touchable;
+			touchables[0] = hit.transform.gameObject.GetComponent<Touchable>();
 		}
 		else
 		{
