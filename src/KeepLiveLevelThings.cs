@@ -6,7 +6,6 @@ public class KeepLiveLevelThings : SingletonBehaviour<KeepLiveLevelThings>
 	public List<GameObject> ThingsToManage = new List<GameObject>();
 
 	public AudioSource mainMenuSound;
-	IWakeUp elemntAtHand;
 	static bool objectCreated = false;
 
 	void Awake()
@@ -41,8 +40,7 @@ public class KeepLiveLevelThings : SingletonBehaviour<KeepLiveLevelThings>
 	{
 		foreach (GameObject obj in ThingsToManage) 
 		{
-			elemntAtHand = (IWakeUp)obj.GetComponent(typeof(IWakeUp));
-			elemntAtHand.WakeUp ();
+			((IWakeUp)obj.GetComponent(typeof(IWakeUp))).WakeUp ();
 		}
 		mainMenuSound.gameObject.SetActive(false);
 	}
@@ -51,8 +49,7 @@ public class KeepLiveLevelThings : SingletonBehaviour<KeepLiveLevelThings>
 	{
 		foreach (GameObject obj in ThingsToManage) 
 		{
-			elemntAtHand = (IWakeUp)obj.GetComponent(typeof(IWakeUp));
-			elemntAtHand.Sleep ();
+			((IWakeUp)obj.GetComponent(typeof(IWakeUp))).Sleep ();
 		}
 		mainMenuSound.gameObject.SetActive(true);
 	}
@@ -61,8 +58,7 @@ public class KeepLiveLevelThings : SingletonBehaviour<KeepLiveLevelThings>
 	{
 		foreach (GameObject obj in ThingsToManage) 
 		{
-			elemntAtHand = (IWakeUp)obj.GetComponent(typeof(IWakeUp));
-			elemntAtHand.Sleep ();
+			((IWakeUp)obj.GetComponent(typeof(IWakeUp))).Sleep ();
 		}
 		mainMenuSound.gameObject.SetActive(true);
 	}
