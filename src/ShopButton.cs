@@ -5,7 +5,6 @@ using System.Linq;
 public class ShopButton : MenuButtonSWRVE
 {
 	public ShopItem shopItem;
-    private DateTime timeSpan;
     public bool PureOffer;
     public bool priceSet = false;
 
@@ -67,10 +66,10 @@ public class ShopButton : MenuButtonSWRVE
     {
         if (shopItem != null && shopItem.promotionOn)
         {
-            timeSpan = DateTime.Now;
+            DateTime now = DateTime.Now;
 
             if(shopItem.checkTimerTextNull)
-                shopItem.promotionTimer.text = (23 - timeSpan.Hour).ToString() + "h " + (60 - timeSpan.Minute).ToString() + "m " + (60 - timeSpan.Second).ToString() + "s ";
+                shopItem.promotionTimer.text = (23 - now.Hour).ToString() + "h " + (60 - now.Minute).ToString() + "m " + (60 - now.Second).ToString() + "s ";
         }
 
         if (visibilityCheck != null)

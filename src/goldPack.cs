@@ -103,9 +103,9 @@ public class goldPack : MonoBehaviour, buyItem {
     {
         if (promotionOn)
         {
-            DateTime timeSpan = System.DateTime.Now;
+            DateTime now = System.DateTime.Now;
 
-            timer.text = (23 - timeSpan.Hour).ToString() + "h " + (60 - timeSpan.Minute).ToString() + "m " + (60 - timeSpan.Second).ToString() + "s ";
+            timer.text = (23 - now.Hour).ToString() + "h " + (60 - now.Minute).ToString() + "m " + (60 - now.Second).ToString() + "s ";
         }
     }
 
