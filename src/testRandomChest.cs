@@ -32,21 +32,21 @@ public class testRandomChest : MonoBehaviour {
 
 	void Start () {
         int iterations = 100000;
-        int[] i = new int[probality.Length];
+        int[] counts = new int[probality.Length];
         for (int k = 0; k < probality.Length; k++)
         {
-            i[k] = 0;
+            counts[k] = 0;
         }
 
         for (int k = 0; k < iterations; k++)
         {
-            i[RandomChest()]++;
+            counts[RandomChest()]++;
         }
 
 
         for (int k = 0; k < probality.Length; k++)
         {
-            Debug.Log("i = " + k + " p = " + ((float)i[k] / (float)iterations).ToString("F2"));
+            Debug.Log("i = " + k + " p = " + ((float)counts[k] / iterations).ToString("F2"));
         }
         
 	}
