@@ -18,20 +18,20 @@ public class ExplotionManager :  SingletonBehaviour<ExplotionManager> {
 	}
 	
 	public void MissileExplotionInitiation( Vector3 missilePosition ) {
-		ExplosionController temp_explosion = explosionContainer.TakeFreeElement();
+		ExplosionController explosion = explosionContainer.TakeFreeElement();
 		
-		if ( temp_explosion == null ) {
+		if ( explosion == null ) {
 			return;
 		}
 		
-		temp_explosion.transform.position = missilePosition;
+		explosion.transform.position = missilePosition;
 		
-		temp_explosion.Explode();
+		explosion.Explode();
 		
 	}
 	
-	public void ReturnElement( ExplosionController parm ) {
-		explosionContainer.ReturnElement(parm);
+	public void ReturnElement( ExplosionController explosion ) {
+		explosionContainer.ReturnElement(explosion);
 	}
 	
 	

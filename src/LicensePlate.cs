@@ -4,20 +4,20 @@ public class LicensePlate : MonoBehaviour
 {
 	public GameObject[] licensePlates;
 
-	void OnChangePlate(LicensePlateEntity obj)
+	void OnChangePlate(LicensePlateEntity plate)
 	{
 		foreach ( GameObject goLicensePlate in licensePlates ) 
 		{ 
-			goLicensePlate.SetActive( obj.showPlate );
-			obj.ChangeTexture( goLicensePlate );
+			goLicensePlate.SetActive( plate.showPlate );
+			plate.ChangeTexture( goLicensePlate );
 		}
 	}
 	
-	public static void ChangePlate(LicensePlateEntity obj)
+	public static void ChangePlate(LicensePlateEntity plate)
 	{
 		if (LicensePlatesManager.OnChangePlateEvent != null)
 		{
-			LicensePlatesManager.OnChangePlateEvent(obj);
+			LicensePlatesManager.OnChangePlateEvent(plate);
 		}
 	}
 
